@@ -1,7 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO.Ports;
 using System.Windows.Forms;
+using XBeeApp2.Properties;
 
 namespace XBeeApp2
 {
@@ -11,10 +13,77 @@ namespace XBeeApp2
         private MenuStrip menuStrip1;
         private ToolStripMenuItem helpToolStripMenuItem;
         internal ToolStripMenuItem aboutToolStripMenuItem;
+        private Label labelPort;
+        internal ComboBox comboBoxPort;
+        internal Button buttonOpen;
+        internal DataGridView dataGridViewAddresses;
+        private DataGridViewTextBoxColumn columnDescription;
+        private DataGridViewTextBoxColumn columnAddress;
+        internal TextBox textBoxLog;
+        internal SerialPort serialPort1;
 
         public frmMain()
         {
             this.InitializeComponent();
+            this.comboBoxPort.Items.AddRange((object[])SerialPort.GetPortNames());
+            this.comboBoxPort.Text = Settings.Default.CommPort;
+            this.dataGridViewAddresses.Rows.Add(10);
+            for (int i = 0; i < 10; i++)
+            {
+                string number = (i + 1).ToString("00");
+                this.dataGridViewAddresses.Rows[i].Cells[0].Value = Settings.Default["Description" + number];
+                this.dataGridViewAddresses.Rows[i].Cells[1].Value = Settings.Default["Address" + number];
+            }
+        }
+
+        private void Log(string line)
+        {
+            this.textBoxLog.AppendText(line + Environment.NewLine);
+        }
+
+        private void buttonOpen_Click(object sender, EventArgs e)
+        {
+            if (this.serialPort1.IsOpen)
+            {
+                this.ClosePort();
+                return;
+            }
+            if (this.comboBoxPort.Text.Length == 0)
+            {
+                this.Log("Cannot open port: no port is named.");
+                return;
+            }
+            try
+            {
+                this.serialPort1.PortName = this.comboBoxPort.Text;
+                this.serialPort1.Open();
+                this.buttonOpen.Text = "Close";
+                this.Log("Opened " + this.serialPort1.PortName);
+            }
+            catch (Exception ex)
+            {
+                this.Log("Cannot open port \"" + this.comboBoxPort.Text + "\": " + ex.Message);
+            }
+        }
+
+        private void ClosePort()
+        {
+            this.serialPort1.Close();
+            this.buttonOpen.Text = "Open";
+            this.Log("Closed " + this.serialPort1.PortName);
+        }
+
+        private void frmMain_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            this.dataGridViewAddresses.EndEdit();
+            Settings.Default.CommPort = this.comboBoxPort.Text;
+            for (int i = 0; i < 10; i++)
+            {
+                string number = (i + 1).ToString("00");
+                Settings.Default["Description" + number] = Convert.ToString(this.dataGridViewAddresses.Rows[i].Cells[0].Value);
+                Settings.Default["Address" + number] = Convert.ToString(this.dataGridViewAddresses.Rows[i].Cells[1].Value);
+            }
+            Settings.Default.Save();
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
@@ -32,10 +101,21 @@ namespace XBeeApp2
 
         private void InitializeComponent()
         {
+            this.components = new Container();
             this.menuStrip1 = new MenuStrip();
             this.helpToolStripMenuItem = new ToolStripMenuItem();
             this.aboutToolStripMenuItem = new ToolStripMenuItem();
+            this.labelPort = new Label();
+            this.comboBoxPort = new ComboBox();
+            this.buttonOpen = new Button();
+            this.dataGridViewAddresses = new DataGridView();
+            this.columnDescription = new DataGridViewTextBoxColumn();
+            this.columnAddress = new DataGridViewTextBoxColumn();
+            this.textBoxLog = new TextBox();
+            // The defaults, 9600 baud, 8 data bits, no parity and one stop bit, are the radio's.
+            this.serialPort1 = new SerialPort(this.components);
             this.menuStrip1.SuspendLayout();
+            ((ISupportInitialize)this.dataGridViewAddresses).BeginInit();
             this.SuspendLayout();
             this.menuStrip1.Items.AddRange(new ToolStripItem[] { (ToolStripItem)this.helpToolStripMenuItem });
             this.menuStrip1.Location = new Point(0, 0);
@@ -48,15 +128,60 @@ namespace XBeeApp2
             this.aboutToolStripMenuItem.Name = "aboutToolStripMenuItem";
             this.aboutToolStripMenuItem.Text = "&About";
             this.aboutToolStripMenuItem.Click += new EventHandler(this.aboutToolStripMenuItem_Click);
+            this.labelPort.AutoSize = true;
+            this.labelPort.Location = new Point(12, 35);
+            this.labelPort.Name = "labelPort";
+            this.labelPort.Size = new Size(29, 13);
+            this.labelPort.TabIndex = 1;
+            this.labelPort.Text = "Port:";
+            this.comboBoxPort.Location = new Point(50, 32);
+            this.comboBoxPort.Name = "comboBoxPort";
+            this.comboBoxPort.Size = new Size(200, 21);
+            this.comboBoxPort.TabIndex = 2;
+            this.buttonOpen.Location = new Point(256, 31);
+            this.buttonOpen.Name = "buttonOpen";
+            this.buttonOpen.Size = new Size(75, 23);
+            this.buttonOpen.TabIndex = 3;
+            this.buttonOpen.Text = "Open";
+            this.buttonOpen.UseVisualStyleBackColor = true;
+            this.buttonOpen.Click += new EventHandler(this.buttonOpen_Click);
+            this.dataGridViewAddresses.AllowUserToAddRows = false;
+            this.dataGridViewAddresses.AllowUserToDeleteRows = false;
+            this.dataGridViewAddresses.Columns.AddRange(new DataGridViewColumn[] { (DataGridViewColumn)this.columnDescription, (DataGridViewColumn)this.columnAddress });
+            this.dataGridViewAddresses.Location = new Point(12, 62);
+            this.dataGridViewAddresses.Name = "dataGridViewAddresses";
+            this.dataGridViewAddresses.Size = new Size(536, 250);
+            this.dataGridViewAddresses.TabIndex = 4;
+            this.columnDescription.HeaderText = "Description";
+            this.columnDescription.Name = "columnDescription";
+            this.columnDescription.Width = 300;
+            this.columnAddress.HeaderText = "Address";
+            this.columnAddress.MaxInputLength = 16;
+            this.columnAddress.Name = "columnAddress";
+            this.columnAddress.Width = 180;
+            this.textBoxLog.Location = new Point(12, 348);
+            this.textBoxLog.Multiline = true;
+            this.textBoxLog.Name = "textBoxLog";
+            this.textBoxLog.ReadOnly = true;
+            this.textBoxLog.ScrollBars = ScrollBars.Vertical;
+            this.textBoxLog.Size = new Size(536, 80);
+            this.textBoxLog.TabIndex = 7;
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(560, 440);
+            this.Controls.Add((Control)this.textBoxLog);
+            this.Controls.Add((Control)this.dataGridViewAddresses);
+            this.Controls.Add((Control)this.buttonOpen);
+            this.Controls.Add((Control)this.comboBoxPort);
+            this.Controls.Add((Control)this.labelPort);
             this.Controls.Add((Control)this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "frmMain";
             this.Text = "RenreZo PCG Client";
+            this.FormClosed += new FormClosedEventHandler(this.frmMain_FormClosed);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
+            ((ISupportInitialize)this.dataGridViewAddresses).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

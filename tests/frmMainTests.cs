@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -32,6 +33,39 @@ namespace XBeeApp2.Tests
                 Assert.True(modal);
                 Assert.Equal("1.0.1", version);
                 Assert.True(shown.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void RowsAndPortShowAgainAfterTheWindowCloses()
+        {
+            string port = "/dev/ttyUSB" + Environment.TickCount, barn = "Barn " + Environment.TickCount;
+            frmMain first = new frmMain();
+            first.Show();
+            first.comboBoxPort.Text = port;
+            first.dataGridViewAddresses.Rows[0].SetValues(barn, "0013A20040A1B2C3");
+            first.dataGridViewAddresses.Rows[9].SetValues("Gate", "0013A20040D4E5F6");
+            first.Close();
+            Properties.Settings.Default.Reload();
+            using (frmMain second = new frmMain())
+            {
+                Assert.Equal(port, second.comboBoxPort.Text);
+                Assert.Equal(barn, second.dataGridViewAddresses.Rows[0].Cells[0].Value);
+                Assert.Equal("0013A20040D4E5F6", second.dataGridViewAddresses.Rows[9].Cells[1].Value);
+            }
+        }
+
+        [Fact]
+        public void OpenOnAMissingDeviceLogsWhyAndStaysClosed()
+        {
+            using (frmMain form = new frmMain())
+            {
+                form.Show();
+                form.comboBoxPort.Text = "/dev/no-such-xbee";
+                form.buttonOpen.PerformClick();
+                Assert.False(form.serialPort1.IsOpen);
+                Assert.Equal("Open", form.buttonOpen.Text);
+                Assert.Contains("Cannot open port \"/dev/no-such-xbee\": ", form.textBoxLog.Text);
             }
         }
     }
