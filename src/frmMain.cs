@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO.Ports;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using XBeeApp2.Properties;
 
@@ -20,7 +24,12 @@ namespace XBeeApp2
         private DataGridViewTextBoxColumn columnDescription;
         private DataGridViewTextBoxColumn columnAddress;
         internal TextBox textBoxLog;
+        internal TextBox textBoxMessage;
+        internal Button buttonSend;
         internal SerialPort serialPort1;
+        private Timer timer1;
+        private List<byte> received = new List<byte>();
+        private byte frameId;
 
         public frmMain()
         {
@@ -58,6 +67,7 @@ namespace XBeeApp2
                 this.serialPort1.PortName = this.comboBoxPort.Text;
                 this.serialPort1.Open();
                 this.buttonOpen.Text = "Close";
+                this.timer1.Start();
                 this.Log("Opened " + this.serialPort1.PortName);
             }
             catch (Exception ex)
@@ -68,9 +78,85 @@ namespace XBeeApp2
 
         private void ClosePort()
         {
+            this.timer1.Stop();
             this.serialPort1.Close();
             this.buttonOpen.Text = "Open";
             this.Log("Closed " + this.serialPort1.PortName);
+        }
+
+        private void buttonSend_Click(object sender, EventArgs e)
+        {
+            DataGridViewRow row = this.dataGridViewAddresses.CurrentRow;
+            string address = row == null ? "" : Convert.ToString(row.Cells[1].Value);
+            if (!this.serialPort1.IsOpen)
+            {
+                this.Log("Cannot send: the port is not open.");
+                return;
+            }
+            if (!Regex.IsMatch(address, "^[0-9A-Fa-f]{16}$"))
+            {
+                this.Log("Cannot send: the address \"" + address + "\" is not 16 hex digits.");
+                return;
+            }
+            if (++this.frameId == 0)
+                this.frameId = 1;
+            List<byte> data = new List<byte> { 0x10, this.frameId };
+            for (int i = 0; i < 16; i += 2)
+                data.Add(Convert.ToByte(address.Substring(i, 2), 16));
+            data.AddRange(new byte[] { 0xFF, 0xFE, 0, 0 });
+            data.AddRange(Encoding.UTF8.GetBytes(this.textBoxMessage.Text));
+            List<byte> frame = new List<byte> { 0x7E, (byte)(data.Count >> 8), (byte)data.Count };
+            frame.AddRange(data);
+            frame.Add((byte)(0xFF - data.Sum(b => b)));
+            try
+            {
+                this.serialPort1.Write(frame.ToArray(), 0, frame.Count);
+                this.Log("Frame " + this.frameId + " to " + address + ": " + this.textBoxMessage.Text);
+            }
+            catch (Exception ex)
+            {
+                this.Log("Cannot send: " + ex.Message);
+            }
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            try
+            {
+                byte[] bytes = new byte[this.serialPort1.BytesToRead];
+                if (bytes.Length > 0)
+                    this.Receive(bytes, this.serialPort1.Read(bytes, 0, bytes.Length));
+            }
+            catch (Exception ex)
+            {
+                this.Log("Cannot read the port: " + ex.Message);
+                this.ClosePort();
+            }
+        }
+
+        // Gathers the bytes into API frames: 0x7E, the length (2 bytes), the frame data, the checksum.
+        internal void Receive(byte[] bytes, int count)
+        {
+            this.received.AddRange(bytes.Take(count));
+            while (true)
+            {
+                int start = this.received.IndexOf(0x7E);
+                this.received.RemoveRange(0, start < 0 ? this.received.Count : start);
+                if (this.received.Count < 3)
+                    return;
+                int length = this.received[1] << 8 | this.received[2];
+                if (this.received.Count < length + 4)
+                    return;
+                byte[] data = this.received.GetRange(3, length).ToArray();
+                int sum = data.Sum(b => b) + this.received[length + 3];
+                this.received.RemoveRange(0, length + 4);
+                if ((sum & 0xFF) != 0xFF || length == 0)
+                    continue;
+                if (data[0] == 0x8B)
+                    this.Log("Frame " + data[1] + ": " + (data[5] == 0 ? "delivered" : "status " + data[5].ToString("X2")));
+                else if (data[0] == 0x90)
+                    this.Log("From " + BitConverter.ToString(data, 1, 8).Replace("-", "") + ": " + Encoding.UTF8.GetString(data, 12, data.Length - 12));
+            }
         }
 
         private void frmMain_FormClosed(object sender, FormClosedEventArgs e)
@@ -112,6 +198,9 @@ namespace XBeeApp2
             this.columnDescription = new DataGridViewTextBoxColumn();
             this.columnAddress = new DataGridViewTextBoxColumn();
             this.textBoxLog = new TextBox();
+            this.textBoxMessage = new TextBox();
+            this.buttonSend = new Button();
+            this.timer1 = new Timer(this.components);
             // The defaults, 9600 baud, 8 data bits, no parity and one stop bit, are the radio's.
             this.serialPort1 = new SerialPort(this.components);
             this.menuStrip1.SuspendLayout();
@@ -159,6 +248,17 @@ namespace XBeeApp2
             this.columnAddress.MaxInputLength = 16;
             this.columnAddress.Name = "columnAddress";
             this.columnAddress.Width = 180;
+            this.textBoxMessage.Location = new Point(12, 320);
+            this.textBoxMessage.Name = "textBoxMessage";
+            this.textBoxMessage.Size = new Size(455, 20);
+            this.textBoxMessage.TabIndex = 5;
+            this.buttonSend.Location = new Point(473, 318);
+            this.buttonSend.Name = "buttonSend";
+            this.buttonSend.Size = new Size(75, 23);
+            this.buttonSend.TabIndex = 6;
+            this.buttonSend.Text = "Send";
+            this.buttonSend.UseVisualStyleBackColor = true;
+            this.buttonSend.Click += new EventHandler(this.buttonSend_Click);
             this.textBoxLog.Location = new Point(12, 348);
             this.textBoxLog.Multiline = true;
             this.textBoxLog.Name = "textBoxLog";
@@ -166,10 +266,14 @@ namespace XBeeApp2
             this.textBoxLog.ScrollBars = ScrollBars.Vertical;
             this.textBoxLog.Size = new Size(536, 80);
             this.textBoxLog.TabIndex = 7;
+            this.timer1.Interval = 50;
+            this.timer1.Tick += new EventHandler(this.timer1_Tick);
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(560, 440);
             this.Controls.Add((Control)this.textBoxLog);
+            this.Controls.Add((Control)this.buttonSend);
+            this.Controls.Add((Control)this.textBoxMessage);
             this.Controls.Add((Control)this.dataGridViewAddresses);
             this.Controls.Add((Control)this.buttonOpen);
             this.Controls.Add((Control)this.comboBoxPort);

@@ -1,5 +1,8 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -67,6 +70,79 @@ namespace XBeeApp2.Tests
                 Assert.Equal("Open", form.buttonOpen.Text);
                 Assert.Contains("Cannot open port \"/dev/no-such-xbee\": ", form.textBoxLog.Text);
             }
+        }
+
+        [Fact]
+        public void MessagesToTwoRowsComeBackDeliveredAndEchoed()
+        {
+            using (frmMain form = new frmMain())
+            using (Process radio = OpenRadio(form))
+            {
+                form.dataGridViewAddresses.Rows[0].SetValues("Barn", "0013A20040A1B2C3");
+                form.dataGridViewAddresses.Rows[1].SetValues("Gate", "0013a20040d4e5f6");
+                Send(form, 0, "hello barn");
+                Send(form, 1, "hi gate");
+                WaitFor(form, "From 0013A20040D4E5F6: hi gate");
+                Assert.Contains("Frame 1: delivered", form.textBoxLog.Text);
+                Assert.Contains("Frame 2: delivered", form.textBoxLog.Text);
+                Assert.Contains("From 0013A20040A1B2C3: hello barn", form.textBoxLog.Text);
+                radio.Kill();
+            }
+        }
+
+        [Fact]
+        public void FramesAreReadWholeAndCheckedAndBadAddressesAreNotSent()
+        {
+            using (frmMain form = new frmMain())
+            using (Process radio = OpenRadio(form))
+            {
+                byte[] frame = { 0x7E, 0x00, 0x0E, 0x90, 0x00, 0x13, 0xA2, 0x00, 0x40, 0xA1, 0xB2, 0xC3, 0xFF, 0xFE, 0x01, 0x68, 0x69, 0x95 };
+                form.Receive(frame, 5);
+                Assert.DoesNotContain("From", form.textBoxLog.Text);
+                form.Receive(frame.Skip(5).ToArray(), frame.Length - 5);
+                Assert.Single(Regex.Matches(form.textBoxLog.Text, "From 0013A20040A1B2C3: hi"));
+                frame[17] = 0x96;
+                form.Receive(frame, frame.Length);
+                Assert.Single(Regex.Matches(form.textBoxLog.Text, "From"));
+
+                form.dataGridViewAddresses.Rows[0].SetValues("Short", "0013A20040A1B2");
+                form.dataGridViewAddresses.Rows[1].SetValues("Gate", "0013A20040D4E5F6");
+                Send(form, 0, "lost");
+                Assert.Contains("is not 16 hex digits", form.textBoxLog.Text);
+                Send(form, 1, "kept");
+                WaitFor(form, "From 0013A20040D4E5F6: kept");
+                Assert.Single(Regex.Matches(form.textBoxLog.Text, "delivered"));
+                Assert.DoesNotContain("lost", form.textBoxLog.Text);
+                radio.Kill();
+            }
+        }
+
+        private static Process OpenRadio(frmMain form)
+        {
+            string radioPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/xbee_radio.py");
+            Process radio = Process.Start(new ProcessStartInfo("python3", radioPath) { UseShellExecute = false, RedirectStandardOutput = true });
+            form.Show();
+            form.comboBoxPort.Text = radio.StandardOutput.ReadLine();
+            form.buttonOpen.PerformClick();
+            Assert.True(form.serialPort1.IsOpen, form.textBoxLog.Text);
+            return radio;
+        }
+
+        private static void Send(frmMain form, int row, string message)
+        {
+            form.dataGridViewAddresses.CurrentCell = form.dataGridViewAddresses.Rows[row].Cells[0];
+            form.textBoxMessage.Text = message;
+            form.buttonSend.PerformClick();
+        }
+
+        private static void WaitFor(frmMain form, string text)
+        {
+            for (int i = 0; i < 500 && !form.textBoxLog.Text.Contains(text); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            Assert.Contains(text, form.textBoxLog.Text);
         }
     }
 }
