@@ -7,7 +7,7 @@ namespace XBeeApp2
 {
     public class frmAbout : Form
     {
-        private IContainer components = (IContainer)null;
+        private IContainer components = null;
         private Label label1;
         private Label labelSupportEMail;
         private Label labelSupportPhone;
@@ -71,13 +71,13 @@ namespace XBeeApp2
             this.labelSupportPhone.TabIndex = 2;
             this.labelSupportPhone.Text = "(555) 010 0000 8-5pm CST Weekdays";
             this.label2.AutoSize = true;
-            this.label2.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            this.label2.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.label2.Location = new Point(118, 13);
             this.label2.Name = "label2";
             this.label2.Size = new Size(161, 20);
             this.label2.TabIndex = 3;
             this.label2.Text = "RenreZo PCG Client";
-            this.pictureBoxIcon.Image = (Image)global::XBeeApp2.Properties.Resources.Dog_icon72x72;
+            this.pictureBoxIcon.Image = global::XBeeApp2.Properties.Resources.Dog_icon72x72;
             this.pictureBoxIcon.Location = new Point(13, 13);
             this.pictureBoxIcon.Name = "pictureBoxIcon";
             this.pictureBoxIcon.Size = new Size(80, 89);
@@ -105,14 +105,14 @@ namespace XBeeApp2
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(343, 186);
-            this.Controls.Add((Control)this.labelVersionNumber);
-            this.Controls.Add((Control)this.labelVersion);
-            this.Controls.Add((Control)this.buttonOK);
-            this.Controls.Add((Control)this.pictureBoxIcon);
-            this.Controls.Add((Control)this.label2);
-            this.Controls.Add((Control)this.labelSupportPhone);
-            this.Controls.Add((Control)this.labelSupportEMail);
-            this.Controls.Add((Control)this.label1);
+            this.Controls.Add(this.labelVersionNumber);
+            this.Controls.Add(this.labelVersion);
+            this.Controls.Add(this.buttonOK);
+            this.Controls.Add(this.pictureBoxIcon);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.labelSupportPhone);
+            this.Controls.Add(this.labelSupportEMail);
+            this.Controls.Add(this.label1);
             this.Name = "frmAbout";
             this.Text = "About RenreZo PCG Client";
             ((ISupportInitialize)this.pictureBoxIcon).EndInit();

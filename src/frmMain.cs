@@ -13,7 +13,7 @@ namespace XBeeApp2
 {
     public class frmMain : Form
     {
-        private IContainer components = (IContainer)null;
+        private IContainer components = null;
         private MenuStrip menuStrip1;
         private ToolStripMenuItem helpToolStripMenuItem;
         internal ToolStripMenuItem aboutToolStripMenuItem;
@@ -34,7 +34,7 @@ namespace XBeeApp2
         public frmMain()
         {
             this.InitializeComponent();
-            this.comboBoxPort.Items.AddRange((object[])SerialPort.GetPortNames());
+            this.comboBoxPort.Items.AddRange(SerialPort.GetPortNames());
             this.comboBoxPort.Text = Settings.Default.CommPort;
             this.dataGridViewAddresses.Rows.Add(10);
             for (int i = 0; i < 10; i++)
@@ -206,12 +206,12 @@ namespace XBeeApp2
             this.menuStrip1.SuspendLayout();
             ((ISupportInitialize)this.dataGridViewAddresses).BeginInit();
             this.SuspendLayout();
-            this.menuStrip1.Items.AddRange(new ToolStripItem[] { (ToolStripItem)this.helpToolStripMenuItem });
+            this.menuStrip1.Items.AddRange(new ToolStripItem[] { this.helpToolStripMenuItem });
             this.menuStrip1.Location = new Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new Size(560, 24);
             this.menuStrip1.TabIndex = 0;
-            this.helpToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { (ToolStripItem)this.aboutToolStripMenuItem });
+            this.helpToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.aboutToolStripMenuItem });
             this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
             this.helpToolStripMenuItem.Text = "&Help";
             this.aboutToolStripMenuItem.Name = "aboutToolStripMenuItem";
@@ -236,7 +236,7 @@ namespace XBeeApp2
             this.buttonOpen.Click += new EventHandler(this.buttonOpen_Click);
             this.dataGridViewAddresses.AllowUserToAddRows = false;
             this.dataGridViewAddresses.AllowUserToDeleteRows = false;
-            this.dataGridViewAddresses.Columns.AddRange(new DataGridViewColumn[] { (DataGridViewColumn)this.columnDescription, (DataGridViewColumn)this.columnAddress });
+            this.dataGridViewAddresses.Columns.AddRange(new DataGridViewColumn[] { this.columnDescription, this.columnAddress });
             this.dataGridViewAddresses.Location = new Point(12, 62);
             this.dataGridViewAddresses.Name = "dataGridViewAddresses";
             this.dataGridViewAddresses.Size = new Size(536, 250);
@@ -271,14 +271,14 @@ namespace XBeeApp2
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(560, 440);
-            this.Controls.Add((Control)this.textBoxLog);
-            this.Controls.Add((Control)this.buttonSend);
-            this.Controls.Add((Control)this.textBoxMessage);
-            this.Controls.Add((Control)this.dataGridViewAddresses);
-            this.Controls.Add((Control)this.buttonOpen);
-            this.Controls.Add((Control)this.comboBoxPort);
-            this.Controls.Add((Control)this.labelPort);
-            this.Controls.Add((Control)this.menuStrip1);
+            this.Controls.Add(this.textBoxLog);
+            this.Controls.Add(this.buttonSend);
+            this.Controls.Add(this.textBoxMessage);
+            this.Controls.Add(this.dataGridViewAddresses);
+            this.Controls.Add(this.buttonOpen);
+            this.Controls.Add(this.comboBoxPort);
+            this.Controls.Add(this.labelPort);
+            this.Controls.Add(this.menuStrip1);
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "frmMain";
             this.Text = "RenreZo PCG Client";
