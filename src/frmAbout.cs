@@ -8,10 +8,10 @@ namespace XBeeApp2
     public class frmAbout : Form
     {
         private IContainer components = null;
-        private Label label1;
+        private Label labelCopyright;
         private Label labelSupportEMail;
         private Label labelSupportPhone;
-        private Label label2;
+        private Label labelProductName;
         private PictureBox pictureBoxIcon;
         private Button buttonOK;
         private Label labelVersion;
@@ -42,22 +42,22 @@ namespace XBeeApp2
         /// </summary>
         private void InitializeComponent()
         {
-            this.label1 = new Label();
+            this.labelCopyright = new Label();
             this.labelSupportEMail = new Label();
             this.labelSupportPhone = new Label();
-            this.label2 = new Label();
+            this.labelProductName = new Label();
             this.pictureBoxIcon = new PictureBox();
             this.buttonOK = new Button();
             this.labelVersion = new Label();
             this.labelVersionNumber = new Label();
             ((ISupportInitialize)this.pictureBoxIcon).BeginInit();
             this.SuspendLayout();
-            this.label1.AutoSize = true;
-            this.label1.Location = new Point(118, 61);
-            this.label1.Name = "label1";
-            this.label1.Size = new Size(161, 13);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Copyright (c) 2022, Quavirex, Inc.";
+            this.labelCopyright.AutoSize = true;
+            this.labelCopyright.Location = new Point(118, 61);
+            this.labelCopyright.Name = "labelCopyright";
+            this.labelCopyright.Size = new Size(161, 13);
+            this.labelCopyright.TabIndex = 0;
+            this.labelCopyright.Text = "Copyright (c) 2022, Quavirex, Inc.";
             this.labelSupportEMail.AutoSize = true;
             this.labelSupportEMail.Location = new Point(138, 89);
             this.labelSupportEMail.Name = "labelSupportEMail";
@@ -70,13 +70,13 @@ namespace XBeeApp2
             this.labelSupportPhone.Size = new Size(189, 13);
             this.labelSupportPhone.TabIndex = 2;
             this.labelSupportPhone.Text = "(555) 010 0000 8-5pm CST Weekdays";
-            this.label2.AutoSize = true;
-            this.label2.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.label2.Location = new Point(118, 13);
-            this.label2.Name = "label2";
-            this.label2.Size = new Size(161, 20);
-            this.label2.TabIndex = 3;
-            this.label2.Text = "RenreZo PCG Client";
+            this.labelProductName.AutoSize = true;
+            this.labelProductName.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.labelProductName.Location = new Point(118, 13);
+            this.labelProductName.Name = "labelProductName";
+            this.labelProductName.Size = new Size(161, 20);
+            this.labelProductName.TabIndex = 3;
+            this.labelProductName.Text = "RenreZo PCG Client";
             this.pictureBoxIcon.Image = global::XBeeApp2.Properties.Resources.Dog_icon72x72;
             this.pictureBoxIcon.Location = new Point(13, 13);
             this.pictureBoxIcon.Name = "pictureBoxIcon";
@@ -109,10 +109,10 @@ namespace XBeeApp2
             this.Controls.Add(this.labelVersion);
             this.Controls.Add(this.buttonOK);
             this.Controls.Add(this.pictureBoxIcon);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.labelProductName);
             this.Controls.Add(this.labelSupportPhone);
             this.Controls.Add(this.labelSupportEMail);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.labelCopyright);
             this.Name = "frmAbout";
             this.Text = "About RenreZo PCG Client";
             ((ISupportInitialize)this.pictureBoxIcon).EndInit();
